@@ -61,7 +61,7 @@ namespace Koordinatensystem_drehen
                 //-----------------------------------------------------------------------------------
                 if (m_TSLanguage.Equals("GERMAN"))
                 {
-                    Hilfe.Text = "Hílfe";
+                    Hilfe.Text = "Hilfe";
                     this.Text = "Koordinatensystem drehen";
                     label_Drehung.Text = "Drehung um 90 Grad";
                     button_inTeil.Text = "in Teil";
@@ -96,7 +96,7 @@ namespace Koordinatensystem_drehen
         {
             string value = pathhelpFile;
             // The macro directory option can list several folders separated by ';', and each is
-            // searched. There is no break, so a help file found in two folders starts two viewers.
+            // searched until the first help file is found.
             string[] tPaths = value.Split(';');
             // Modelpath with Info file
             for (int i = 0; i < tPaths.Length; i++)
@@ -116,26 +116,19 @@ namespace Koordinatensystem_drehen
                         Process pdfProcess = new Process();
                         pdfProcess.EnableRaisingEvents = true;
                         // here load the adobe reader with the file as argument that is the path of the file
+                        pdfProcess.StartInfo.FileName = "AcroRd32.exe";
                         try
                         {
-                            pdfProcess.StartInfo.FileName = "AcroRd32.exe";
+                            // Open the sheetfile
+                            pdfProcess.StartInfo.Arguments = "\"" + sheetfile + "\"";
+                            // Start throws if AcroRd32.exe cannot be started.
+                            pdfProcess.Start();
                         }
                         catch
                         {
                             System.Windows.Forms.MessageBox.Show(noAdobeFound);
                         }
-                        try
-                        {
-                            // Open the sheetfile
-                            pdfProcess.StartInfo.Arguments = "\"" + sheetfile + "\"";
-                            // Start throws if AcroRd32.exe cannot be started. The catch below
-                            // swallows that, so the user sees no message.
-                            pdfProcess.Start();
-                        }
-                        catch
-                        {
-                            // do nothing if no file was found
-                        }
+                        break;
                     }//if (fileBIM.Exists)
                 }
                 catch 
