@@ -128,6 +128,8 @@ namespace Koordinatensystem_drehen
                         {
                             System.Windows.Forms.MessageBox.Show(noAdobeFound);
                         }
+                        // releases the process handle; the reader keeps running
+                        pdfProcess.Dispose();
                         break;
                     }//if (fileBIM.Exists)
                 }
