@@ -94,10 +94,9 @@ namespace Koordinatensystem_drehen
         #region (4.2) - show the Dialogbox Hilfe (help)
         private void Hilfe_Click(System.Object sender, System.EventArgs e)
         {
-            string value = pathhelpFile;
             // The macro directory option can list several folders separated by ';', and each is
             // searched until the first help file is found.
-            string[] tPaths = value.Split(';');
+            string[] tPaths = pathhelpFile.Split(';');
             // Modelpath with Info file
             for (int i = 0; i < tPaths.Length; i++)
             {
