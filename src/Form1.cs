@@ -159,7 +159,6 @@ namespace Koordinatensystem_drehen
                     ModelObject modelobjectPlate = Pkr.PickObject(Picker.PickObjectEnum.PICK_ONE_OBJECT);
 
                     WorkPlaneHandler workplanehander = model.GetWorkPlaneHandler();
-                    TransformationPlane transformationPlaneAct = workplanehander.GetCurrentTransformationPlane();
 
                     // The full type name is compared exactly, so a type derived from these three
                     // classes does not match.

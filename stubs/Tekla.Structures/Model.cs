@@ -95,11 +95,6 @@ namespace Tekla.Structures.Model
         internal static TransformationPlane Current = new TransformationPlane(
             new Point(0, 0, 0), new Vector(1, 0, 0), new Vector(0, 1, 0));
 
-        public TransformationPlane GetCurrentTransformationPlane()
-        {
-            return Current;
-        }
-
         public bool SetCurrentTransformationPlane(TransformationPlane TransformationPlane)
         {
             Current = TransformationPlane;
