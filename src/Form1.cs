@@ -156,31 +156,31 @@ namespace Koordinatensystem_drehen
                 try
                 {
                     Tekla.Structures.Model.UI.Picker Pkr = new Picker();
-                    ModelObject modelobjectPlate = Pkr.PickObject(Picker.PickObjectEnum.PICK_ONE_OBJECT);
+                    ModelObject pickedObject = Pkr.PickObject(Picker.PickObjectEnum.PICK_ONE_OBJECT);
 
                     WorkPlaneHandler workplanehander = model.GetWorkPlaneHandler();
 
                     // The full type name is compared exactly, so a type derived from these three
                     // classes does not match.
-                    if (modelobjectPlate.GetType().ToString().Equals("Tekla.Structures.Model.ContourPlate"))
+                    if (pickedObject.GetType().ToString().Equals("Tekla.Structures.Model.ContourPlate"))
                     {
-                        ContourPlate contourpl = modelobjectPlate as ContourPlate;
+                        ContourPlate contourpl = pickedObject as ContourPlate;
                         
                         TransformationPlane transformationPlane = new TransformationPlane(contourpl.GetCoordinateSystem());
                         workplanehander.SetCurrentTransformationPlane(transformationPlane);
                     }
 
-                    if (modelobjectPlate.GetType().ToString().Equals("Tekla.Structures.Model.Beam"))
+                    if (pickedObject.GetType().ToString().Equals("Tekla.Structures.Model.Beam"))
                     {
-                        Beam beam = modelobjectPlate as Beam;
+                        Beam beam = pickedObject as Beam;
 
                         TransformationPlane transformationPlane = new TransformationPlane(beam.GetCoordinateSystem());
                         workplanehander.SetCurrentTransformationPlane(transformationPlane);
                     }
 
-                    if (modelobjectPlate.GetType().ToString().Equals("Tekla.Structures.Model.PolyBeam"))
+                    if (pickedObject.GetType().ToString().Equals("Tekla.Structures.Model.PolyBeam"))
                     {
-                        PolyBeam polybeam = modelobjectPlate as PolyBeam;
+                        PolyBeam polybeam = pickedObject as PolyBeam;
 
                         TransformationPlane transformationPlane = new TransformationPlane(polybeam.GetCoordinateSystem());
                         workplanehander.SetCurrentTransformationPlane(transformationPlane);
