@@ -233,54 +233,54 @@ namespace Koordinatensystem_drehen
                 // is checked, no plane is set and only CommitChanges runs.
                 if (radioButton_plusx.Checked)
                 {
-                    Tekla.Structures.Geometry3d.Vector vector = new Tekla.Structures.Geometry3d.Vector(1.0, 0.0, 0.0);
-                    Tekla.Structures.Geometry3d.Vector rotationaxis = new Tekla.Structures.Geometry3d.Vector(0.0, 0.0, 1.0);
-                    TransformationPlane transformationPlane = new TransformationPlane(null_point, vector, rotationaxis);
+                    Tekla.Structures.Geometry3d.Vector axisX = new Tekla.Structures.Geometry3d.Vector(1.0, 0.0, 0.0);
+                    Tekla.Structures.Geometry3d.Vector axisY = new Tekla.Structures.Geometry3d.Vector(0.0, 0.0, 1.0);
+                    TransformationPlane transformationPlane = new TransformationPlane(null_point, axisX, axisY);
                     workplanehander.SetCurrentTransformationPlane(transformationPlane);
                 }
                 else
                 {
                     if (radioButton_minusx.Checked)
                     {
-                        Tekla.Structures.Geometry3d.Vector vector = new Tekla.Structures.Geometry3d.Vector(1.0, 0.0, 0.0);
-                        Tekla.Structures.Geometry3d.Vector rotationaxis = new Tekla.Structures.Geometry3d.Vector(0.0, 0.0, -1.0);
-                        TransformationPlane transformationPlane = new TransformationPlane(null_point, vector, rotationaxis);
+                        Tekla.Structures.Geometry3d.Vector axisX = new Tekla.Structures.Geometry3d.Vector(1.0, 0.0, 0.0);
+                        Tekla.Structures.Geometry3d.Vector axisY = new Tekla.Structures.Geometry3d.Vector(0.0, 0.0, -1.0);
+                        TransformationPlane transformationPlane = new TransformationPlane(null_point, axisX, axisY);
                         workplanehander.SetCurrentTransformationPlane(transformationPlane);
                     }
                     else
                     {
                         if (radioButton_plusy.Checked)
                         {
-                            Tekla.Structures.Geometry3d.Vector vector = new Tekla.Structures.Geometry3d.Vector(0.0, 0.0, -1.0);
-                            Tekla.Structures.Geometry3d.Vector rotationaxis = new Tekla.Structures.Geometry3d.Vector(0.0, 1.0, 0.0);
-                            TransformationPlane transformationPlane = new TransformationPlane(null_point, vector, rotationaxis);
+                            Tekla.Structures.Geometry3d.Vector axisX = new Tekla.Structures.Geometry3d.Vector(0.0, 0.0, -1.0);
+                            Tekla.Structures.Geometry3d.Vector axisY = new Tekla.Structures.Geometry3d.Vector(0.0, 1.0, 0.0);
+                            TransformationPlane transformationPlane = new TransformationPlane(null_point, axisX, axisY);
                             workplanehander.SetCurrentTransformationPlane(transformationPlane);
                         }
                         else
                         {
                             if (radioButton_minusy.Checked)
                             {
-                                Tekla.Structures.Geometry3d.Vector vector = new Tekla.Structures.Geometry3d.Vector(0.0, 0.0, 1.0);
-                                Tekla.Structures.Geometry3d.Vector rotationaxis = new Tekla.Structures.Geometry3d.Vector(0.0, 1.0, 0.0);
-                                TransformationPlane transformationPlane = new TransformationPlane(null_point, vector, rotationaxis);
+                                Tekla.Structures.Geometry3d.Vector axisX = new Tekla.Structures.Geometry3d.Vector(0.0, 0.0, 1.0);
+                                Tekla.Structures.Geometry3d.Vector axisY = new Tekla.Structures.Geometry3d.Vector(0.0, 1.0, 0.0);
+                                TransformationPlane transformationPlane = new TransformationPlane(null_point, axisX, axisY);
                                 workplanehander.SetCurrentTransformationPlane(transformationPlane);
                             }
                             else
                             {
                                 if (radioButton_plusz.Checked)
                                 {
-                                    Tekla.Structures.Geometry3d.Vector vector = new Tekla.Structures.Geometry3d.Vector(0.0, 1.0, 0.0);
-                                    Tekla.Structures.Geometry3d.Vector rotationaxis = new Tekla.Structures.Geometry3d.Vector(-1.0, 0.0, 0.0);
-                                    TransformationPlane transformationPlane = new TransformationPlane(null_point, vector, rotationaxis);
+                                    Tekla.Structures.Geometry3d.Vector axisX = new Tekla.Structures.Geometry3d.Vector(0.0, 1.0, 0.0);
+                                    Tekla.Structures.Geometry3d.Vector axisY = new Tekla.Structures.Geometry3d.Vector(-1.0, 0.0, 0.0);
+                                    TransformationPlane transformationPlane = new TransformationPlane(null_point, axisX, axisY);
                                     workplanehander.SetCurrentTransformationPlane(transformationPlane);
                                 }
                                 else
                                 {
                                     if (radioButton_minusz.Checked)
                                     {
-                                        Tekla.Structures.Geometry3d.Vector vector = new Tekla.Structures.Geometry3d.Vector(0.0, -1.0, 0.0);
-                                        Tekla.Structures.Geometry3d.Vector rotationaxis = new Tekla.Structures.Geometry3d.Vector(1.0, 0.0, 0.0);
-                                        TransformationPlane transformationPlane = new TransformationPlane(null_point, vector, rotationaxis);
+                                        Tekla.Structures.Geometry3d.Vector axisX = new Tekla.Structures.Geometry3d.Vector(0.0, -1.0, 0.0);
+                                        Tekla.Structures.Geometry3d.Vector axisY = new Tekla.Structures.Geometry3d.Vector(1.0, 0.0, 0.0);
+                                        TransformationPlane transformationPlane = new TransformationPlane(null_point, axisX, axisY);
                                         workplanehander.SetCurrentTransformationPlane(transformationPlane);
                                     }
                                 }
